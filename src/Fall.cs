@@ -12,7 +12,7 @@ public class Fall : MonoBehaviour
     /// </summary>
     private void OnCollisionExit2D(Collision2D collision)
     {
-        if (collision.gameObject.tag == "wall" && collision.gameObject.tag == "floor")
+        if (collision.gameObject.tag == "wall" || collision.gameObject.tag == "floor")
         {
             rb.AddForce(new Vector2(0, -1509f), ForceMode2D.Force);
         }

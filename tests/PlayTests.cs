@@ -21,6 +21,9 @@ public class PlayTests
     [InlineData("floor Space", "(0.00, 5.00)")]
     [InlineData("Space", "(0.00, 0.00)")]
     [InlineData("wall", "(0.00, -1.20)")]
+    [InlineData("floor\n\n", "(0.00, -30.18)")]
+    [InlineData("wall\n\n", "(0.00, -31.38)")]
+    [InlineData("floor\n\nfloor", "(0.00, -2.00)")]
     public void StepEndsWithVelocity(string input, string velocity)
     {
         Assert.EndsWith(velocity, Run(input));
