@@ -19,7 +19,7 @@ public class Move : MonoBehaviour
         {
             if(Input.GetKey(KeyCode.Space))
             {
-                rb.AddForce((Vector2)new Vector3(0, 5f, 0), ForceMode2D.Impulse);
+                rb.AddForce(new Vector2(0, 5f), ForceMode2D.Impulse);
             }
         }
     }
@@ -31,11 +31,11 @@ public class Move : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.A))
         {
-            rb.AddForce((Vector2)new Vector3(-60f, 0, 0), ForceMode2D.Force);
+            rb.AddForce(new Vector2(-60f, 0), ForceMode2D.Force);
         }
         if(Input.GetKey(KeyCode.D))
         {
-            rb.AddForce((Vector2)new Vector3(60f, 0, 0), ForceMode2D.Force);
+            rb.AddForce(new Vector2(60f, 0), ForceMode2D.Force);
         }
 
     }

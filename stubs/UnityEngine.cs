@@ -14,13 +14,6 @@ namespace UnityEngine
         public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
     }
 
-    public struct Vector3
-    {
-        public float x, y, z;
-        public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-    }
-
     public enum ForceMode2D { Force, Impulse }
     public enum KeyCode { A, D, Space }
     public class Transform { }
